@@ -37,10 +37,11 @@ public static class Host
     {
         try
         {
-            Type type = args.Length > 0 ? FindDriver(args[0]) : null;
+            string driverName = args.Length > 0 ? args[0] : "";
+            Type type = FindDriver(driverName);
             if (type == null)
             {
-                output.WriteLine("no driver is registered under \"{0}\"", args.Length > 0 ? args[0] : "");
+                output.WriteLine("no driver is registered under \"{0}\"", driverName);
                 return 1;
             }
             var inputs = new List<IOGroup>();
